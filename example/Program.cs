@@ -15,10 +15,7 @@ public static class Program
         spawner.guy = guy;
         spawner.virusMaterial = new Material();
         spawner.gameObject.SendMessage("Start");
-        foreach (Guy g in spawner.GetComponentsInChildren<Guy>())
-        {
-            g.gameObject.SendMessage("Start");
-        }
+        Array.ForEach(spawner.GetComponentsInChildren<Guy>(), g => g.gameObject.SendMessage("Start"));
         return spawner;
     }
 

@@ -69,7 +69,7 @@ public class MeshRenderer : Component { public Material material; }
 public class Material : Object { }
 
 public record Collision(GameObject gameObject) { public Transform transform => gameObject.transform; }
-public class HeaderAttribute(string header) : Attribute { public string header = header; }
+public class HeaderAttribute : Attribute { public HeaderAttribute(string header) { } }
 
 public record struct Vector2(float x, float y);
 
@@ -95,7 +95,7 @@ public static class Mathf
 
 public static class Random
 {
-    static System.Random random = new();
+    static readonly System.Random random = new();
     public static int Range(int min, int max) => random.Next(min, max);
     public static float Range(float min, float max) => min + (float)random.NextDouble() * (max - min);
 }

@@ -1,3 +1,4 @@
+// One test for each job, through the example's start.
 using System;
 using System.Linq;
 using UnityEngine;
