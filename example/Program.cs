@@ -1,4 +1,4 @@
-// The start: does Unity's part for the scene.
+// Plays the scene, doing Unity's part for it.
 using System;
 using System.Linq;
 using UnityEngine;

@@ -1,4 +1,4 @@
-// One test for each job, through the example's start.
+// Tests of the outbreak and the camera, through the example.
 using System;
 using System.Linq;
 using UnityEngine;
